@@ -642,7 +642,7 @@ public class MoveManager : MonoBehaviour {
         else if (wallNo == "DESK" && Back2_In == 0) { wallNo = "WALL_RIGHT"; }
         else if (wallNo == "DESK" && Back2_In == 1) { wallNo = "WALL_FRONT"; Back2_In = 0; }
         else if (wallNo == "KAIDAN" && Back2_In == 0) { wallNo = "WALL_BACK"; }
-        else if (wallNo == "KAIDAN" && Back2_In == 1) { wallNo = "WALL_LEFT"; }
+        else if (wallNo == "KAIDAN" && Back2_In == 1) { wallNo = "WALL_LEFT"; Back2_In = 0; }
         else if (wallNo == "SOFA" && Back2_In == 0) { wallNo = "WALL_BACK"; }
         else if (wallNo == "SOFA" && Back2_In == 1) { wallNo = "WALL_RIGHT"; Back2_In = 0; }
         else if (wallNo == "SHELF" || wallNo == "YUKADESK") { wallNo = "WALL_LEFT"; }
