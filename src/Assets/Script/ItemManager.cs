@@ -318,248 +318,187 @@ public class ItemManager : MonoBehaviour
 	void Start()
 	{
 		//アイテム使用の確認
-		int num = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
-		if (num == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM1", 0) == 1)
 			haveItem1 = 1;
 
-		int num2 = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
-		if (num2 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM2", 0) == 1)
 			haveItem2 = 1;
 
-		int num3 = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);
-		if (num3 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM3", 0) == 1)
 			haveItem3 = 1;
 
-		int num4 = PlayerPrefs.GetInt("KEY_HAVEITEM4", 0);
-		if (num4 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM4", 0) == 1)
 			haveItem4 = 1;
 
-		int num5 = PlayerPrefs.GetInt("KEY_HAVEITEM5", 0);
-		if (num5 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM5", 0) == 1)
 			haveItem5 = 1;
 
-		int num6 = PlayerPrefs.GetInt("KEY_HAVEITEM6", 0);
-		if (num6 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM6", 0) == 1)
 			haveItem6 = 1;
 
-		int num7 = PlayerPrefs.GetInt("KEY_HAVEITEM7", 0);
-		if (num7 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM7", 0) == 1)
 			haveItem7 = 1;
 
-		int num8 = PlayerPrefs.GetInt("KEY_HAVEITEM8", 0);
-		if (num8 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM8", 0) == 1)
 			haveItem8 = 1;
 
-		int num9 = PlayerPrefs.GetInt("KEY_HAVEITEM9", 0);
-		if (num9 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM9", 0) == 1)
 			haveItem9 = 1;
 
-		int num10 = PlayerPrefs.GetInt("KEY_HAVEITEM10", 0);
-		if (num10 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM10", 0) == 1)
 			haveItem10 = 1;
 
-		int num11 = PlayerPrefs.GetInt("KEY_HAVEITEM11", 0);
-		if (num11 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM11", 0) == 1)
 			haveItem11 = 1;
 
-		int num12 = PlayerPrefs.GetInt("KEY_HAVEITEM12", 0);
-		if (num12 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM12", 0) == 1)
 			haveItem12 = 1;
 
-		int num13 = PlayerPrefs.GetInt("KEY_HAVEITEM13", 0);
-		if (num13 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM13", 0) == 1)
 			haveItem13 = 1;
 
-		int num14 = PlayerPrefs.GetInt("KEY_HAVEITEM14", 0);
-		if (num14 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM14", 0) == 1)
 			haveItem14 = 1;
 
-		int num15 = PlayerPrefs.GetInt("KEY_HAVEITEM15", 0);
-		if (num15 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM15", 0) == 1)
 			haveItem15 = 1;
 
-		int num16 = PlayerPrefs.GetInt("KEY_HAVEITEM16", 0);
-		if (num16 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM16", 0) == 1)
 			haveItem16 = 1;
 
-		int num17 = PlayerPrefs.GetInt("KEY_HAVEITEM17", 0);
-		if (num17 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM17", 0) == 1)
 			haveItem17 = 1;
 
-		int num18 = PlayerPrefs.GetInt("KEY_HAVEITEM18", 0);
-		if (num18 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM18", 0) == 1)
 			haveItem18 = 1;
 
-		int num19 = PlayerPrefs.GetInt("KEY_HAVEITEM19", 0);
-		if (num19 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM19", 0) == 1)
 			haveItem19 = 1;
 
-		int num20 = PlayerPrefs.GetInt("KEY_HAVEITEM20", 0);
-		if (num20 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM20", 0) == 1)
 			haveItem20 = 1;
 
-		int num21 = PlayerPrefs.GetInt("KEY_HAVEITEM21", 0);
-		if (num21 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM21", 0) == 1)
 			haveItem21 = 1;
 
-		int num22 = PlayerPrefs.GetInt("KEY_HAVEITEM22", 0);
-		if (num22 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM22", 0) == 1)
 			haveItem22 = 1;
 
-		int num23 = PlayerPrefs.GetInt("KEY_HAVEITEM23", 0);
-		if (num23 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM23", 0) == 1)
 			haveItem23 = 1;
 
-		int num24 = PlayerPrefs.GetInt("KEY_HAVEITEM24", 0);
-		if (num24 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM24", 0) == 1)
 			haveItem24 = 1;
 
-		int num25 = PlayerPrefs.GetInt("KEY_HAVEITEM25", 0);
-		if (num25 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM25", 0) == 1)
 			haveItem25 = 1;
 
-		int num26 = PlayerPrefs.GetInt("KEY_HAVEITEM26", 0);
-		if (num26 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM26", 0) == 1)
 			haveItem26 = 1;
 
-		int num27 = PlayerPrefs.GetInt("KEY_HAVEITEM27", 0);
-		if (num27 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM27", 0) == 1)
 			haveItem27 = 1;
 
-		int num28 = PlayerPrefs.GetInt("KEY_HAVEITEM28", 0);
-		if (num28 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM28", 0) == 1)
 			haveItem28 = 1;
 
-		int num29 = PlayerPrefs.GetInt("KEY_HAVEITEM29", 0);
-		if (num29 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM29", 0) == 1)
 			haveItem29 = 1;
 
-		int num30 = PlayerPrefs.GetInt("KEY_HAVEITEM30", 0);
-		if (num30 == 1)
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM30", 0) == 1)
 			haveItem30 = 1;
 
-		int num500 = PlayerPrefs.GetInt("KEY_TANAOPEN", 0);
-		if (num500 == 1)
+		if (PlayerPrefs.GetInt("KEY_TANAOPEN", 0) == 1)
 			tanaopen_In = 1;
 
-		int num501 = PlayerPrefs.GetInt("KEY_TANAOPEN2", 0);
-		if (num501 == 1)
+		if (PlayerPrefs.GetInt("KEY_TANAOPEN2", 0) == 1)
 			tanaopen2_In = 1;
 
-		int num3000 = PlayerPrefs.GetInt("KEY_KEY", 0);
-		if (num3000 == 1)
+		if (PlayerPrefs.GetInt("KEY_KEY", 0) == 1)
 			key_In = 1;
 
-		int num3001 = PlayerPrefs.GetInt("KEY_KEY2", 0);
-		if (num3001 == 1)
+		if (PlayerPrefs.GetInt("KEY_KEY2", 0) == 1)
 			key2_In = 1;
 
-		int num3002 = PlayerPrefs.GetInt("KEY_FIRE", 0);
-		if (num3002 == 1)
+		if (PlayerPrefs.GetInt("KEY_FIRE", 0) == 1)
 			fire_In = 1;
 
-		int num3003 = PlayerPrefs.GetInt("KEY_FIRE2", 0);
-		if (num3003 == 1)
+		if (PlayerPrefs.GetInt("KEY_FIRE2", 0) == 1)
 			fire2_In = 1;
 
-		int num3004 = PlayerPrefs.GetInt("KEY_WATER", 0);
-		if (num3004 == 1)
+		if (PlayerPrefs.GetInt("KEY_WATER", 0) == 1)
 			water_In = 1;
 
-		int num3005 = PlayerPrefs.GetInt("KEY_WATER2", 0);
-		if (num3005 == 1)
+		if (PlayerPrefs.GetInt("KEY_WATER2", 0) == 1)
 			water2_In = 1;
 
-		int num3006 = PlayerPrefs.GetInt("KEY_YOGORE", 0);
-		if (num3006 == 1)
+		if (PlayerPrefs.GetInt("KEY_YOGORE", 0) == 1)
 			yogore_In = 1;
 
-		int num3007 = PlayerPrefs.GetInt("KEY_TOTTE", 0);
-		if (num3007 == 1)
+		if (PlayerPrefs.GetInt("KEY_TOTTE", 0) == 1)
 			totte_In = 1;
 
-		int num3008 = PlayerPrefs.GetInt("KEY_TOTTE2", 0);
-		if (num3008 == 1)
+		if (PlayerPrefs.GetInt("KEY_TOTTE2", 0) == 1)
 			totte2_In = 1;
 
-		int num3009 = PlayerPrefs.GetInt("KEY_CANDLE", 0);
-		if (num3009 == 1)
+		if (PlayerPrefs.GetInt("KEY_CANDLE", 0) == 1)
 			candle_In = 1;
 
-		int num3010 = PlayerPrefs.GetInt("KEY_TAMA", 0);
-		if (num3010 == 1)
+		if (PlayerPrefs.GetInt("KEY_TAMA", 0) == 1)
 			tama_In = 1;
 
-		int num3011 = PlayerPrefs.GetInt("KEY_TAMA2", 0);
-		if (num3011 == 1)
+		if (PlayerPrefs.GetInt("KEY_TAMA2", 0) == 1)
 			tama2_In = 1;
 
-		int num3012 = PlayerPrefs.GetInt("KEY_TAMA3", 0);
-		if (num3012 == 1)
+		if (PlayerPrefs.GetInt("KEY_TAMA3", 0) == 1)
 			tama3_In = 1;
 
-		int num3013 = PlayerPrefs.GetInt("KEY_PANEL1", 0);
-		if (num3013 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL1", 0) == 1)
 			panel1_In = 1;
 
-		int num3014 = PlayerPrefs.GetInt("KEY_PANEL2", 0);
-		if (num3014 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL2", 0) == 1)
 			panel2_In = 1;
 
-		int num3015 = PlayerPrefs.GetInt("KEY_PANEL3", 0);
-		if (num3015 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL3", 0) == 1)
 			panel3_In = 1;
 
-		int num3016 = PlayerPrefs.GetInt("KEY_PANEL2_1", 0);
-		if (num3016 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL2_1", 0) == 1)
 			panel2_1_In = 1;
 
-		int num3017 = PlayerPrefs.GetInt("KEY_PANEL2_2", 0);
-		if (num3017 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL2_2", 0) == 1)
 			panel2_2_In = 1;
 
-		int num3018 = PlayerPrefs.GetInt("KEY_PANEL2_3", 0);
-		if (num3018 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANEL2_3", 0) == 1)
 			panel2_3_In = 1;
 
-		int num3019 = PlayerPrefs.GetInt("KEY_RAKUGAKI", 0);
-		if (num3019 == 1)
+		if (PlayerPrefs.GetInt("KEY_RAKUGAKI", 0) == 1)
 			rakugaki_In = 1;
 
-		int num3020 = PlayerPrefs.GetInt("KEY_NEZI", 0);
-		if (num3020 == 1)
+		if (PlayerPrefs.GetInt("KEY_NEZI", 0) == 1)
 			nezi_In = 1;
 
-		int num3021 = PlayerPrefs.GetInt("KEY_NEZI2", 0);
-		if (num3021 == 1)
+		if (PlayerPrefs.GetInt("KEY_NEZI2", 0) == 1)
 			nezi2_In = 1;
 
-		int num3022 = PlayerPrefs.GetInt("KEY_WINE", 0);
-		if (num3022 == 1)
+		if (PlayerPrefs.GetInt("KEY_WINE", 0) == 1)
 			wine_In = 1;
 
-		int num3023 = PlayerPrefs.GetInt("KEY_PENTI", 0);
-		if (num3023 == 1)
+		if (PlayerPrefs.GetInt("KEY_PENTI", 0) == 1)
 			penti_In = 1;
 
-		int num3024 = PlayerPrefs.GetInt("KEY_KAMI", 0);
-		if (num3024 == 1)
+		if (PlayerPrefs.GetInt("KEY_KAMI", 0) == 1)
 			kami_In = 1;
 
-		int num3025 = PlayerPrefs.GetInt("KEY_NEZICOIN", 0);
-		if (num3025 == 1)
+		if (PlayerPrefs.GetInt("KEY_NEZICOIN", 0) == 1)
 			nezicoin_In = 1;
 
-		int num3026 = PlayerPrefs.GetInt("KEY_SIKAKU1", 0);
-		if (num3026 == 1)
+		if (PlayerPrefs.GetInt("KEY_SIKAKU1", 0) == 1)
 			sikaku1_In = 1;
 
-		int num3027 = PlayerPrefs.GetInt("KEY_SIKAKU2", 0);
-		if (num3027 == 1)
+		if (PlayerPrefs.GetInt("KEY_SIKAKU2", 0) == 1)
 			sikaku2_In = 1;
 
-		int num3028 = PlayerPrefs.GetInt("KEY_PANELGET", 0);
-		if (num3028 == 1)
+		if (PlayerPrefs.GetInt("KEY_PANELGET", 0) == 1)
 			panelget_In = 1;
 
 		//アイテムフレーム設定
