@@ -854,64 +854,35 @@ public class MoveManager : MonoBehaviour {
 
     void Start()
     {
-        int t1aopen = PlayerPrefs.GetInt("KEY_T1OPEN", 0);
-        if (t1aopen == 1) { t1open = 1; }
-        int t2aopen = PlayerPrefs.GetInt("KEY_T2OPEN", 0);
-        if (t2aopen == 1) { t2open = 1; }
-        int t3aopen = PlayerPrefs.GetInt("KEY_T3OPEN", 0);
-        if (t3aopen == 1) { t3open = 1; }
-        int t4aopen = PlayerPrefs.GetInt("KEY_T4OPEN", 0);
-        if (t4aopen == 1) { t4open = 1; }
-        int t5aopen = PlayerPrefs.GetInt("KEY_T5OPEN", 0);
-        if (t5aopen == 1) { t5open = 1; }
-        int t6aopen = PlayerPrefs.GetInt("KEY_T6OPEN", 0);
-        if (t6aopen == 1) { t6open = 1; }
-        int t7aopen = PlayerPrefs.GetInt("KEY_T7OPEN", 0);
-        if (t7aopen == 1) { t7open = 1; }
-        int t8aopen = PlayerPrefs.GetInt("KEY_T8OPEN", 0);
-        if (t8aopen == 1) { t8open = 1; }
-        int t9aopen = PlayerPrefs.GetInt("KEY_T9OPEN", 0);
-        if (t9aopen == 1) { t9open = 1; }
-        int t10aopen = PlayerPrefs.GetInt("KEY_T10OPEN", 0);
-        if (t10aopen == 1) { t10open = 1; }
-        int t11aopen = PlayerPrefs.GetInt("KEY_T11OPEN", 0);
-        if (t11aopen == 1) { t11open = 1; }
-        int t12aopen = PlayerPrefs.GetInt("KEY_T12OPEN", 0);
-        if (t12aopen == 1) { t12open = 1; }
-        int t13aopen = PlayerPrefs.GetInt("KEY_T13OPEN", 0);
-        if (t13aopen == 1) { t13open = 1; }
-        int t14aopen = PlayerPrefs.GetInt("KEY_T14OPEN", 0);
-        if (t14aopen == 1) { t14open = 1; }
-        int t15aopen = PlayerPrefs.GetInt("KEY_T15OPEN", 0);
-        if (t15aopen == 1) { t15open = 1; }
-        int t16aopen = PlayerPrefs.GetInt("KEY_T16OPEN", 0);
-        if (t16aopen == 1) { t16open = 1; }
-        int t17aopen = PlayerPrefs.GetInt("KEY_T17OPEN", 0);
-        if (t17aopen == 1) { t17open = 1; }
-        int t18aopen = PlayerPrefs.GetInt("KEY_T18OPEN", 0);
-        if (t18aopen == 1) { t18open = 1; }
-        int t19aopen = PlayerPrefs.GetInt("KEY_T19OPEN", 0);
-        if (t19aopen == 1) { t19open = 1; }
-        int t20aopen = PlayerPrefs.GetInt("KEY_T20OPEN", 0);
-        if (t20aopen == 1) { t20open = 1; }
-        int t21aopen = PlayerPrefs.GetInt("KEY_T21OPEN", 0);
-        if (t21aopen == 1) { t21open = 1; }
-        int t22aopen = PlayerPrefs.GetInt("KEY_T22OPEN", 0);
-        if (t22aopen == 1) { t22open = 1; }
-        int t23aopen = PlayerPrefs.GetInt("KEY_T23OPEN", 0);
-        if (t23aopen == 1) { t23open = 1; }
-        int t24aopen = PlayerPrefs.GetInt("KEY_T24OPEN", 0);
-        if (t24aopen == 1) { t24open = 1; }
-        int t25aopen = PlayerPrefs.GetInt("KEY_T25OPEN", 0);
-        if (t25aopen == 1) { t25open = 1; }
-        int kakures = PlayerPrefs.GetInt("KEY_KAKURE", 0);
-        if (kakures == 1) { kakure_In = 1; }
-        int nankinn = PlayerPrefs.GetInt("KEY_NANKIN", 0);
-        if (nankinn == 1) { nankin_In = 1; }
-        int catt = PlayerPrefs.GetInt("KEY_CAT", 0);
-        if (catt == 1) { cat_In = 1; }
-        int seizaa = PlayerPrefs.GetInt("KEY_SEIZA", 0);
-        if (seizaa == 1) { seiza_In = 1; }
+        if (PlayerPrefs.GetInt("KEY_T1OPEN", 0) == 1) { t1open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T2OPEN", 0) == 1) { t2open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T3OPEN", 0) == 1) { t3open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T4OPEN", 0) == 1) { t4open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T5OPEN", 0) == 1) { t5open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T6OPEN", 0) == 1) { t6open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T7OPEN", 0) == 1) { t7open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T8OPEN", 0) == 1) { t8open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T9OPEN", 0) == 1) { t9open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T10OPEN", 0) == 1) { t10open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T11OPEN", 0) == 1) { t11open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T12OPEN", 0) == 1) { t12open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T13OPEN", 0) == 1) { t13open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T14OPEN", 0) == 1) { t14open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T15OPEN", 0) == 1) { t15open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T16OPEN", 0) == 1) { t16open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T17OPEN", 0) == 1) { t17open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T18OPEN", 0) == 1) { t18open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T19OPEN", 0) == 1) { t19open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T20OPEN", 0) == 1) { t20open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T21OPEN", 0) == 1) { t21open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T22OPEN", 0) == 1) { t22open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T23OPEN", 0) == 1) { t23open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T24OPEN", 0) == 1) { t24open = 1; }
+        if (PlayerPrefs.GetInt("KEY_T25OPEN", 0) == 1) { t25open = 1; }
+        if (PlayerPrefs.GetInt("KEY_KAKURE", 0) == 1) { kakure_In = 1; }
+        if (PlayerPrefs.GetInt("KEY_NANKIN", 0) == 1) { nankin_In = 1; }
+        if (PlayerPrefs.GetInt("KEY_CAT", 0) == 1) { cat_In = 1; }
+        if (PlayerPrefs.GetInt("KEY_SEIZA", 0) == 1) { seiza_In = 1; }
 
         audioSource = gameObject.GetComponent<AudioSource>();
         conect = GameObject.Find("SikakeManager");
